@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class AFCharacterData : MonoBehaviour {
+
+	public AFCharacterSound soundSetup;
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class MainManager : MonoBehaviour {
+
+	private static MainManager _instance;
+
+	public bool playerWonBattle;
+	public int winMoney, loseMoney;
+	public GameProcess process;
+
+	public enum GameProcess { Replay, GameToMenu }
+
+	public static MainManager Instance {
+		get { return _instance ?? (_instance = FindObjectOfType<MainManager> ()); }
+	}
+
+	public int EndBattleMoney () {
+		return playerWonBattle ? winMoney : loseMoney;
+	}
+
+	public void GoToProcess (GameProcess p) {
+		process = p;
+	}
+}
