@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class MainManager : MonoBehaviour {
 
-	private static MainManager _instance;
-
 	public bool playerWonBattle;
 	public int winMoney, loseMoney;
 	public GameProcess process;
@@ -11,7 +9,7 @@ public class MainManager : MonoBehaviour {
 	public enum GameProcess { Replay, GameToMenu }
 
 	public static MainManager Instance {
-		get { return _instance ?? (_instance = FindObjectOfType<MainManager> ()); }
+		get { return FindObjectOfType<MainManager> (); }
 	}
 
 	public int EndBattleMoney () {

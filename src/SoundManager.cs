@@ -41,8 +41,10 @@ public class SoundManager : MonoBehaviour {
         // copy.
         if (sources.Exists (p => p.isPlaying && p.clip == clip))
             return;
-        // Needs an idle channel; First throws when all are busy.
-        AudioSource src = sources.First(p => !p.isPlaying);
+        // Needs an idle channel; skips when all are busy.
+        AudioSource src = sources.FirstOrDefault(p => !p.isPlaying);
+        if (src == null)
+            return;
         // Only the two music clips loop; effects play once.
         src.loop = clip == musicMenu || clip == musicGame;
         src.clip = clip;
@@ -53,7 +55,9 @@ public class SoundManager : MonoBehaviour {
     public void PlaySound (AudioClip clip, float volume = 1f) {
         if (clip == null)
             return;
-        AudioSource src = sources.First (p => !p.isPlaying);
+        AudioSource src = sources.FirstOrDefault (p => !p.isPlaying);
+        if (src == null)
+            return;
         src.loop = clip == musicMenu || clip == musicGame;
         src.clip = clip;
         src.volume = volume;

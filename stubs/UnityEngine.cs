@@ -29,7 +29,7 @@ namespace UnityEngine {
 
 		public void SendMessage (string name) {
 			foreach (Component c in components)
-				c.GetType ().GetMethod (name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke (c, null);
+				c.GetType ().GetMethod (name, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke (c, null);
 		}
 	}
 

@@ -14,21 +14,22 @@ public class GameTests {
 		sound.PlaySoundIfNotPlaying (sound.musicGame);
 		sound.PlaySound (null);
 		sound.PlaySound (hit);
+		sound.PlaySound (hit);
+		sound.PlaySoundIfNotPlaying (sound.musicMenu);
 		Assert.True (first.loop);
 		sound.StopSound (sound.musicGame);
+		sound.PlaySoundIfNotPlaying (hit);
 		sound.PlaySound (hit, 0.5f);
 		Assert.True (first.clip == hit && !first.loop && first.volume == 0.5f);
 	}
 
 	[Fact]
 	public void EndScreenAndButtons () {
-		Canvas canvas = screen.GetComponentInParent<Canvas> ();
-		int order = canvas.sortingOrder;
 		Assert.Equal ("YOU WIN! 150", Program.Show (screen, true));
 		Assert.Same (screen.status[0], screen.statusTitle.sprite);
 		Assert.Equal ("YOU LOSE! 20", Program.Show (screen, false));
 		Assert.Same (screen.status[1], screen.statusTitle.sprite);
-		Assert.Equal (order + 2, canvas.sortingOrder);
+		Assert.Equal (2, screen.GetComponentInParent<Canvas> ().sortingOrder);
 		screen.ToMenu ();
 		Assert.Equal (MainManager.GameProcess.GameToMenu, MainManager.Instance.process);
 		screen.Replay ();
